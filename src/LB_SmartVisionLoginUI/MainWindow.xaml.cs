@@ -143,6 +143,7 @@ namespace LB_SmartVisionLoginUI
                     userName = Txt_UserName.Text.Trim().ToLower();
                     userPassword = Txt_UserPassWord.Password;
                     isQuit = false;
+                    Hide();
                 }
             }
             else if (e.Key == Key.Escape)
