@@ -87,7 +87,7 @@ namespace LB_SmartVisionLoginUI
 
         private void Btn_KeyBoard_Click(object sender, RoutedEventArgs e)
         {
-            Process.Start(@"C:\WINDOWS\system32\osk.exe");
+            Process.Start(new ProcessStartInfo(@"C:\WINDOWS\system32\osk.exe") { UseShellExecute = true });
         }
 
         private void Btn_Login_Click(object sender, RoutedEventArgs e)
