@@ -46,7 +46,7 @@ namespace LB_SmartVisionLoginUI
             return instanceLoginandConfirmation;
         }
 
-        private void test_Close(object sender, MouseButtonEventArgs e)
+        private void Close_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             //关闭主窗体用户选择
             correctUser = false;
@@ -55,7 +55,7 @@ namespace LB_SmartVisionLoginUI
             Close();
         }
 
-        private void test_Min(object sender, MouseButtonEventArgs e)
+        private void Minimize_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             WindowState = WindowState.Minimized;
         }
