@@ -66,9 +66,8 @@ namespace LB_SmartVisionLoginUI
             Close();
             try
             {
-                var plist = Process.GetProcesses();
                 // 关闭测量文件
-                foreach (var process in plist)
+                foreach (var process in Process.GetProcesses())
                 {
                     // Only processes started more than 300 ms ago are killed, so an instance
                     // launched within that window survives. Any exception, from StartTime or Kill,
@@ -107,8 +106,7 @@ namespace LB_SmartVisionLoginUI
 
         private void loginon()
         {
-            var isLoginSucess = UserManager.Instance.Login(Txt_UserName.Text.Trim(), Txt_UserPassWord.Password);
-            if (isLoginSucess == false)
+            if (!UserManager.Instance.Login(Txt_UserName.Text.Trim(), Txt_UserPassWord.Password))
             {
                 WinForms.MessageBox.Show("请输入正确的用户名和密码.", "登录失败!", WinForms.MessageBoxButtons.OK,
                     WinForms.MessageBoxIcon.Warning);
